@@ -66,7 +66,7 @@ namespace FloppySim.Tests
             Assert.Equal(Solved(), Squares());
         }
 
-        // side: true for a row (B, F), false for a column (R, L); at: that row's or column's place.
+        // row: true for a row (B, F), false for a column (R, L); at: that row's or column's place.
         [Theory]
         [InlineData("btnB", true, 50)]
         [InlineData("btnR", false, 130)]
@@ -75,10 +75,11 @@ namespace FloppySim.Tests
         public void EachButtonTurnsOnlyItsOwnSide(string button, bool row, int at)
         {
             Func<int, Point> onSide = along => row ? new Point(along, at) : new Point(at, along);
-            var expected = Solved();
+            var solved = Solved();
+            var expected = new Dictionary<Point, Color>(solved);
             foreach (int along in new[] { 50, 90, 130 }) expected[onSide(along)] = Color.Yellow;
-            expected[onSide(30)] = Solved()[onSide(170)];
-            expected[onSide(170)] = Solved()[onSide(30)];
+            expected[onSide(30)] = solved[onSide(170)];
+            expected[onSide(170)] = solved[onSide(30)];
 
             Click(button);
 
